@@ -35,11 +35,13 @@ namespace 清爽桌面
             if (args.Length > 0)
             {
                 // The -startup switch takes a separate path. It ignores case and surrounding
-                // spaces, and neither hides the desktop nor reaches the finally below.
+                // spaces, and neither hides the desktop nor reaches the finally below. It runs the
+                // message loop with the main form hidden (tray icon and hot key) until it closes.
                 if (args[0].Trim().ToLower() == "-startup")
                 {
                     //开机自启动
                     myCtl.HideOnStartupApplicationContext appliContext = new myCtl.HideOnStartupApplicationContext(new frmMain());
+                    Application.Run(appliContext);
                     return;
                 }
             }

@@ -6,7 +6,8 @@ using 清爽桌面.Properties;
 namespace 清爽桌面.myCtl
 {
     /// <summary>
-    /// Only stores the given form. It neither shows it nor assigns it to MainForm.
+    /// Stores the given form without showing it or assigning it to MainForm, and ends the
+    /// message loop when the form closes.
     /// </summary>
     internal class HideOnStartupApplicationContext : ApplicationContext
     {
@@ -14,6 +15,7 @@ namespace 清爽桌面.myCtl
         public HideOnStartupApplicationContext(Form mainForm)
         {
             mainFormInternal = mainForm;
+            mainFormInternal.FormClosed += delegate { ExitThread(); };
         }
     }
 }

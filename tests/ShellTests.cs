@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using 清爽桌面.ctl_Common;
+
+namespace 清爽桌面.Tests
+{
+    [TestFixture]
+    public class ShellTests
+    {
+        string outside;
+
+        [SetUp]
+        public void SetUp()
+        {
+            TestDesktop.Reset();
+            outside = Data.GetRealPath() + "外部目录";
+            Directory.CreateDirectory(outside);
+        }
+
+        static string[] Names(frmMain form, string list)
+        {
+            return TestDesktop.Field<ListView>(form, list).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        [Test]
+        public void IconPanelSortsTheDesktopIntoItsLists()
+        {
+            Directory.CreateDirectory(Path.Combine(TestDesktop.Dir, "文件夹"));
+            CreateShotrcut.CreateShotrcut_Dir(outside);
+            TestDesktop.Make("程序.exe");
+            TestDesktop.Make("README");
+            TestDesktop.Make("说明.txt");
+            using (frmMain form = new frmMain())
+            {
+                form.Func_LoadExecs();
+                Assert.AreEqual(new[] { "Documents", "Computer", "Network", "Recycle Bin" }, Names(form, "lv_Exec_Sys"));
+                CollectionAssert.AreEquivalent(new[] { "文件夹", "外部目录.lnk" }, Names(form, "lv_Exec_Dirs"));
+                CollectionAssert.AreEquivalent(new[] { "程序.exe", "README" }, Names(form, "lv_Exec_Other"));
+            }
+        }
+
+        [Test]
+        public void LabelEditRenamesTheItemOnDisk()
+        {
+            TestDesktop.Make("程序.exe");
+            TestDesktop.Make("已有.exe");
+            using (frmMain form = new frmMain())
+            {
+                form.Func_LoadExecs();
+                ListView list = TestDesktop.Field<ListView>(form, "lv_Exec_Other");
+                int index = list.Items.Cast<ListViewItem>().First(i => i.Text == "程序.exe").Index;
+
+                LabelEditEventArgs edit = new LabelEditEventArgs(index, "工具.exe");
+                TestDesktop.Call(form, "Icons_AfterEditLable", list, edit);
+                Assert.IsFalse(edit.CancelEdit);
+                Assert.IsTrue(File.Exists(Path.Combine(TestDesktop.Dir, "工具.exe")));
+                Assert.IsFalse(File.Exists(Path.Combine(TestDesktop.Dir, "程序.exe")));
+
+                edit = new LabelEditEventArgs(index, "已有.exe");
+                TestDesktop.Call(form, "Icons_AfterEditLable", list, edit);
+                Assert.IsTrue(edit.CancelEdit);
+                Assert.IsTrue(File.Exists(Path.Combine(TestDesktop.Dir, "工具.exe")));
+            }
+        }
+
+        [Test]
+        public void ShortcutsPointBackAtTheirTargets()
+        {
+            string program = Path.Combine(outside, "程序.exe");
+            File.WriteAllText(program, "");
+            CreateShotrcut.CreateShotrcut_File(program);
+            Assert.AreEqual(program, CreateShotrcut.GetPaht_FromShortcut(Path.Combine(TestDesktop.Dir, "程序.lnk")));
+            Assert.AreEqual("+=", CreateShotrcut.GetPaht_FromShortcut(TestDesktop.Make("坏.lnk")));
+        }
+
+        [Test]
+        public void CabinetTabsFollowTheCategories()
+        {
+            TestDesktop.Make("照片.jpg");
+            TestDesktop.Make("笔记.txt");
+            TestDesktop.Make("数据.xyz");
+            TestDesktop.Make("程序.exe");
+            using (frmMain form = new frmMain())
+            {
+                form.Func_LoadFiles();
+                TabControl tabs = TestDesktop.Field<TabControl>(form, "tabFileManage");
+                string[] titles = tabs.TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
+                Assert.AreEqual(ctl_FileManage.DataCtl.GetAllFileSorts().Select(s => s.Name).Concat(new[] { "未知分类" }).ToArray(), titles);
+                Func<string, string[]> files = title => ((ListView)tabs.TabPages[Array.IndexOf(titles, title)].Controls[0])
+                    .Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Assert.AreEqual(new[] { "照片.jpg" }, files("图片"));
+                Assert.AreEqual(new[] { "笔记.txt" }, files("文档"));
+                Assert.AreEqual(new[] { "数据.xyz" }, files("未知分类"));
+            }
+        }
+    }
+}
