@@ -789,6 +789,15 @@ static HRESULT Folder_GetDisplayNameOf(struct folder *self, const ITEMIDLIST *pi
 }
 
 /* Renames the file on disk; the new child PIDL goes out through ppidlOut. */
+/* A Windows file name holds no control character and none of \ / : * ? " < > | */
+static int valid_name(const char *name)
+{
+    for (; *name; name++)
+        if ((unsigned char)*name < 0x20 || strchr("\\/:*?\"<>|", *name))
+            return 0;
+    return 1;
+}
+
 static HRESULT Folder_SetNameOf(struct folder *self, void *hwnd, const ITEMIDLIST *pidl, const uint16_t *pszName,
                                 uint32_t uFlags, ITEMIDLIST **ppidlOut)
 {
@@ -806,7 +815,7 @@ static HRESULT Folder_SetNameOf(struct folder *self, void *hwnd, const ITEMIDLIS
     name = utf16_to_utf8(pszName);
     if (kind == 0 || kind == 'V') {
         hr = E_ACCESSDENIED;   /* the folder itself, or a virtual item */
-    } else if (!name || !*name || strchr(name, '/') || strchr(name, '\\') || !strcmp(name, ".") || !strcmp(name, "..")) {
+    } else if (!name || !*name || !valid_name(name) || !strcmp(name, ".") || !strcmp(name, "..")) {
         hr = name ? HR_INVALID_NAME : E_OUTOFMEMORY;
     } else if (lstat(path, &st) != 0) {
         hr = hr_from_errno(errno);
