@@ -70,10 +70,8 @@ static int same_name(const char *b, const char *e, const char *name)
 struct spot {
     long section;       /* start of the section's header line */
     long section_end;   /* just past the section's last non-blank line */
-    long section_stop;  /* start of the next section's header, or the end */
     long key;           /* start of the key's line */
     long key_end;       /* end of the key's text on that line */
-    long key_next;      /* start of the line after it */
     const char *value;  /* the key's value, trimmed */
     size_t value_len;
 };
@@ -83,7 +81,7 @@ static void find(const char *text, const char *section, const char *key, struct 
     const char *p = text;
     int inside = 0;
 
-    s->section = s->section_end = s->section_stop = s->key = -1;
+    s->section = s->section_end = s->key = -1;
     while (*p) {
         const char *eol = strchr(p, '\n');
         const char *next = eol ? eol + 1 : p + strlen(p);
@@ -95,10 +93,8 @@ static void find(const char *text, const char *section, const char *key, struct 
             e--;
         if (b < e && *b == '[') {
             const char *close = memchr(b, ']', e - b);
-            if (inside) {
-                s->section_stop = p - text;
+            if (inside)
                 break;
-            }
             if (close && section && same_name(b + 1, close, section)) {
                 inside = 1;
                 s->section = p - text;
@@ -110,7 +106,6 @@ static void find(const char *text, const char *section, const char *key, struct 
             if (eq && key && s->key < 0 && same_name(b, eq, key)) {
                 s->key = p - text;
                 s->key_end = e - text;
-                s->key_next = next - text;
                 for (eq++; eq < e && is_blank(*eq); eq++)
                     ;
                 s->value = eq;
@@ -119,8 +114,6 @@ static void find(const char *text, const char *section, const char *key, struct 
         }
         p = next;
     }
-    if (inside && s->section_stop < 0)
-        s->section_stop = p - text;
 }
 
 uint32_t GetPrivateProfileString(const char *lpAppName, const char *lpKeyName, const char *lpDefault,
@@ -155,8 +148,7 @@ uint32_t GetPrivateProfileString(const char *lpAppName, const char *lpKeyName, c
 }
 
 /*
- * Sets the key (a null value removes it, a null key removes the section). The
- * other lines stay; a missing key goes after the section's last line, a missing
+ * Sets the key. The other lines stay; a missing key goes after the section's last line, a missing
  * section at the end of the file. New lines end as the file's lines do (CRLF in
  * a new file).
  */
@@ -166,12 +158,12 @@ int WritePrivateProfileString(const char *lpAppName, const char *lpKeyName, cons
     char *text, *insert, *path;
     size_t len, cut_from, cut_to, size;
     struct spot s;
-    int change = 1, ok = 1;
+    int ok;
     FILE *f;
 
-    if (!lpAppName || !lpFileName || !(text = read_file(lpFileName, &len)))
+    if (!lpAppName || !lpKeyName || !lpString || !lpFileName || !(text = read_file(lpFileName, &len)))
         return 0;
-    size = strlen(lpAppName) + (lpKeyName ? strlen(lpKeyName) : 0) + (lpString ? strlen(lpString) : 0) + 16;
+    size = strlen(lpAppName) + strlen(lpKeyName) + strlen(lpString) + 16;
     insert = malloc(size);
     if (!insert) {
         free(text);
@@ -184,39 +176,28 @@ int WritePrivateProfileString(const char *lpAppName, const char *lpKeyName, cons
 
     if (s.section < 0) {
         sep = len && text[len - 1] != '\n' ? eol : "";
-        if (lpKeyName && lpString)
-            snprintf(insert, size, "%s[%s]%s%s=%s%s", sep, lpAppName, eol, lpKeyName, lpString, eol);
-        else
-            change = 0;   /* nothing to remove */
-    } else if (!lpKeyName) {
-        cut_from = s.section;
-        cut_to = s.section_stop;
+        snprintf(insert, size, "%s[%s]%s%s=%s%s", sep, lpAppName, eol, lpKeyName, lpString, eol);
     } else if (s.key >= 0) {
         cut_from = s.key;
-        cut_to = lpString ? s.key_end : s.key_next;
-        if (lpString)
-            snprintf(insert, size, "%s=%s", lpKeyName, lpString);
-    } else if (lpString) {
+        cut_to = s.key_end;
+        snprintf(insert, size, "%s=%s", lpKeyName, lpString);
+    } else {
         cut_from = cut_to = s.section_end;
         sep = s.section_end == (long)len && len && text[len - 1] != '\n' ? eol : "";
         snprintf(insert, size, "%s%s=%s%s", sep, lpKeyName, lpString, eol);
-    } else {
-        change = 0;
     }
 
-    if (change) {
-        path = unix_path(lpFileName);
-        f = path ? fopen(path, "wb") : NULL;
-        ok = f != NULL;
-        if (f) {
-            fwrite(text, 1, cut_from, f);
-            fputs(insert, f);
-            fwrite(text + cut_to, 1, len - cut_to, f);
-            ok = !ferror(f);
-            ok = fclose(f) == 0 && ok;
-        }
-        free(path);
+    path = unix_path(lpFileName);
+    f = path ? fopen(path, "wb") : NULL;
+    ok = f != NULL;
+    if (f) {
+        fwrite(text, 1, cut_from, f);
+        fputs(insert, f);
+        fwrite(text + cut_to, 1, len - cut_to, f);
+        ok = !ferror(f);
+        ok = fclose(f) == 0 && ok;
     }
+    free(path);
     free(text);
     free(insert);
     return ok;
