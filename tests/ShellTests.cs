@@ -26,16 +26,17 @@ namespace 清爽桌面.Tests
         }
 
         [Test]
-        public void IconPanelSortsTheDesktopIntoItsLists()
+        public void IconPanelSortsTheDesktopAndTakesDroppedFolders()
         {
             Directory.CreateDirectory(Path.Combine(TestDesktop.Dir, "文件夹"));
-            CreateShotrcut.CreateShotrcut_Dir(outside);
             TestDesktop.Make("程序.exe");
             TestDesktop.Make("README");
             TestDesktop.Make("说明.txt");
             using (frmMain form = new frmMain())
             {
-                form.Func_LoadExecs();
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { outside }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
+                TestDesktop.Answering(DialogResult.Yes, () => TestDesktop.Call(form, "Icons_DragDrop", TestDesktop.Field<ListView>(form, "lv_Exec_Dirs"), drop));
+                Assert.AreEqual(outside, CreateShotrcut.GetPaht_FromShortcut(Path.Combine(TestDesktop.Dir, "外部目录.lnk")));
                 Assert.AreEqual(new[] { "Documents", "Computer", "Network", "Recycle Bin" }, Names(form, "lv_Exec_Sys"));
                 CollectionAssert.AreEquivalent(new[] { "文件夹", "外部目录.lnk" }, Names(form, "lv_Exec_Dirs"));
                 CollectionAssert.AreEquivalent(new[] { "程序.exe", "README" }, Names(form, "lv_Exec_Other"));
