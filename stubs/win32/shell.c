@@ -788,7 +788,6 @@ static HRESULT Folder_GetDisplayNameOf(struct folder *self, const ITEMIDLIST *pi
     return pName->pOleStr ? S_OK : E_OUTOFMEMORY;
 }
 
-/* Renames the file on disk; the new child PIDL goes out through ppidlOut. */
 /* A Windows file name holds no control character and none of \ / : * ? " < > | */
 static int valid_name(const char *name)
 {
@@ -798,6 +797,7 @@ static int valid_name(const char *name)
     return 1;
 }
 
+/* Renames the file on disk; the new child PIDL goes out through ppidlOut. */
 static HRESULT Folder_SetNameOf(struct folder *self, void *hwnd, const ITEMIDLIST *pidl, const uint16_t *pszName,
                                 uint32_t uFlags, ITEMIDLIST **ppidlOut)
 {
