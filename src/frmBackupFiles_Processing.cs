@@ -88,7 +88,10 @@ namespace 清爽桌面
                 }
             }
 
-            if (Sort_Unknown)
+            // A Cancel click during the last category is seen here, and a cancelled backup
+            // skips the files of no category too.
+            Application.DoEvents();
+            if (Sort_Unknown && !BreakOff)
             {
                 //不属于以上分类的文件
                 Files[] filearray = ctl_FileManage.LoadFiles.getUnknownFiles(files, ctl_FileManage.DataCtl.GetAllFileSorts());

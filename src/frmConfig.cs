@@ -367,9 +367,17 @@ namespace 清爽桌面
                      MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // The file is deleted before the list entry is removed. If File.Delete throws,
-                    // the entry stays in the list.
-                    File.Delete(select.Path);
-                    this.lb_plugin.Items.RemoveAt(this.lb_plugin.SelectedIndex);
+                    // the entry stays in the list and the user is told.
+                    try
+                    {
+                        File.Delete(select.Path);
+                        this.lb_plugin.Items.RemoveAt(this.lb_plugin.SelectedIndex);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("抱歉，插件删除失败。\n\n" + ex.Message, "失败",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
             }
         }

@@ -122,7 +122,12 @@ namespace 清爽桌面
                         string ext = Path.GetExtension(path);
 
                         //桌面根目录下
-                        if (Directory.GetParent(path).ToString() == desktop)
+                        // A virtual item's parsing name is no path, and a root has no parent:
+                        // neither lies on the desktop.
+                        DirectoryInfo parent = null;
+                        try { parent = Directory.GetParent(path); } catch { }
+                        if (parent == null) break;
+                        if (parent.ToString() == desktop)
                         {
                             if (ext == "" || ext == ".exe" || ext == ".lnk")
                                 Func_LoadExecs();
@@ -296,9 +301,9 @@ namespace 清爽桌面
 
             //系统图标
             this.lv_Exec_Sys.Items.Clear();
-            // The PIDL values of the system items are kept as integers, so the folder enumeration
-            // below can skip those same items by value.
-            int[] SysPtr = new int[SysExec.SysCSIDL.Length];
+            // The parsing names of the system items are kept, so the folder enumeration below can
+            // skip those same items: each PIDL is a fresh copy, so their addresses never match.
+            string[] SysPtr = new string[SysExec.SysCSIDL.Length];
 
             //加载
             for (int i = 0; i < SysExec.SysCSIDL.Length; i++)
@@ -309,7 +314,7 @@ namespace 清爽桌面
                 // In the three icon lists the Tag holds a raw PIDL, not a path. The click,
                 // double-click and rename handlers cast it back to IntPtr.
                 LVI.Tag = PIDLFull;
-                SysPtr[i] = PIDLFull.ToInt32();
+                SysPtr[i] = API.GetPathByIShell(isf2, PIDLFull);
             }
 
             //清空执行目录
@@ -327,7 +332,7 @@ namespace 清爽桌面
                 // it stops cleanly at the end of the enumeration.
                 while (peidlMedium.Next(1, out PIDLFull, out hres) == 0 && hres == 1)
                 {
-                    if (Array.IndexOf(SysPtr, PIDLFull.ToInt32()) < 0)
+                    if (Array.IndexOf(SysPtr, API.GetPathByIShell(isf2, PIDLFull)) < 0)
                     {
                         string Name = API.GetNameByIShell(isf2, PIDLFull);
                         IShellFolder ppshf;
@@ -968,8 +973,8 @@ namespace 清爽桌面
                 return;
             }
 
-            // Each dropped path that exists, whether it is a directory or a file, is passed to the
-            // directory shortcut creator. Paths that no longer exist are skipped.
+            // Each dropped path that exists is passed to the shortcut creator of its kind, directory
+            // or file. Paths that no longer exist are skipped.
             for (int i = 0; i < Dragarray.Length; ++i)
             {
                 if (Directory.Exists(Dragarray[i]))
@@ -978,7 +983,7 @@ namespace 清爽桌面
                 }
                 else if (File.Exists(Dragarray[i]))
                 {
-                    CreateShotrcut.CreateShotrcut_Dir(Dragarray[i]);
+                    CreateShotrcut.CreateShotrcut_File(Dragarray[i]);
                 }
             }
             Func_LoadExecs();

@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using NUnit.Framework;
 using 清爽桌面.ctl_Common;
 using 清爽桌面.ctl_FileManage;
@@ -126,6 +127,24 @@ namespace 清爽桌面.Tests
             Assert.AreEqual("示例公司", info.Company);
             Assert.AreEqual("2.1", info.Version);
             StringAssert.Contains("截图工具", ctl_Plugin.GetInfo.GetAssemblyInfo_OutHTML(info));
+
+            using (frmConfig form = new frmConfig("插件"))
+            {
+                form.Show();
+                ListBox list = TestDesktop.Field<ListBox>(form, "lb_plugin");
+                Button uninstall = TestDesktop.Field<Button>(form, "plugin_DeleteIt");
+                list.SelectedIndex = 0;
+                File.Delete(plugins[0]);
+                Directory.CreateDirectory(plugins[0]);
+                Assert.AreEqual("请确认\n失败\n", TestDesktop.Answering(DialogResult.Yes, uninstall.PerformClick));
+                Assert.AreEqual(1, list.Items.Count);
+
+                Directory.Delete(plugins[0]);
+                File.WriteAllText(plugins[0], "");
+                TestDesktop.Answering(DialogResult.Yes, uninstall.PerformClick);
+                Assert.AreEqual(0, list.Items.Count);
+                Assert.AreEqual(0, ctl_Plugin.common.GetPluginArray().Length);
+            }
             Directory.Delete(dir, true);
         }
     }

@@ -96,6 +96,15 @@ namespace 清爽桌面.Tests
 
             backup(false, true);
             Assert.AreEqual(4, listing(SearchOption.AllDirectories).Length);
+
+            Directory.Delete(target, true);
+            dataClass.Sorts[] pictures = DataCtl.GetAllFileSorts().Where(s => s.Name == "图片").ToArray();
+            using (frmBackupFiles_Processing processing = new frmBackupFiles_Processing(pictures, frmBackupFiles.SAMENAME.AutoRename, target, true))
+            {
+                TestDesktop.Call(processing, "btnCancel_Click", null, EventArgs.Empty);
+                TestDesktop.Answering(DialogResult.OK, () => processing.ShowDialog());
+            }
+            Assert.IsFalse(Directory.Exists(target));
         }
 
         [Test]

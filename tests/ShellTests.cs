@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using IWshRuntimeLibrary;
 using NUnit.Framework;
 using 清爽桌面.ctl_Common;
 
@@ -26,20 +28,47 @@ namespace 清爽桌面.Tests
         }
 
         [Test]
-        public void IconPanelSortsTheDesktopAndTakesDroppedFolders()
+        public void IconPanelSortsTheDesktopAndTakesDroppedFoldersAndFiles()
         {
             Directory.CreateDirectory(Path.Combine(TestDesktop.Dir, "文件夹"));
             TestDesktop.Make("程序.exe");
             TestDesktop.Make("README");
             TestDesktop.Make("说明.txt");
+            string tool = Path.Combine(outside, "工具.exe");
+            File.WriteAllText(tool, "");
             using (frmMain form = new frmMain())
             {
-                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { outside }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { outside, tool }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
                 TestDesktop.Answering(DialogResult.Yes, () => TestDesktop.Call(form, "Icons_DragDrop", TestDesktop.Field<ListView>(form, "lv_Exec_Dirs"), drop));
                 Assert.AreEqual(outside, CreateShotrcut.GetPaht_FromShortcut(Path.Combine(TestDesktop.Dir, "外部目录.lnk")));
+                IWshShortcut link = (IWshShortcut)new WshShell().CreateShortcut(Path.Combine(TestDesktop.Dir, "工具.lnk"));
+                Assert.AreEqual(new[] { tool, outside }, new[] { link.TargetPath, link.WorkingDirectory });
                 Assert.AreEqual(new[] { "Documents", "Computer", "Network", "Recycle Bin" }, Names(form, "lv_Exec_Sys"));
                 CollectionAssert.AreEquivalent(new[] { "文件夹", "外部目录.lnk" }, Names(form, "lv_Exec_Dirs"));
-                CollectionAssert.AreEquivalent(new[] { "程序.exe", "README" }, Names(form, "lv_Exec_Other"));
+                CollectionAssert.AreEquivalent(new[] { "程序.exe", "README", "工具.lnk" }, Names(form, "lv_Exec_Other"));
+            }
+        }
+
+        [Test]
+        public void DesktopChangeNoticesReloadTheIconPanel()
+        {
+            using (frmMain form = new frmMain())
+            {
+                form.Func_LoadExecs();
+                Func<string, int, object[]> notice = (path, evt) =>
+                {
+                    uint eaten, attributes = 0;
+                    IntPtr pidl, ppv;
+                    WinShell.API.GetDesktopFolder(out ppv).ParseDisplayName(IntPtr.Zero, IntPtr.Zero, path, out eaten, out pidl, ref attributes);
+                    IntPtr items = Marshal.AllocHGlobal(2 * IntPtr.Size);
+                    Marshal.WriteIntPtr(items, pidl);
+                    Marshal.WriteIntPtr(items, IntPtr.Size, IntPtr.Zero);
+                    return new object[] { Message.Create(form.Handle, 0x100, items, (IntPtr)evt) };
+                };
+                TestDesktop.Make("新程序.exe");
+                TestDesktop.Call(form, "WndProc", notice(Path.Combine(TestDesktop.Dir, "新程序.exe"), 2));
+                CollectionAssert.Contains(Names(form, "lv_Exec_Other"), "新程序.exe");
+                TestDesktop.Call(form, "WndProc", notice("/", 4096));
             }
         }
 

@@ -128,10 +128,10 @@ namespace 清爽桌面.ctl_Common
                 // Opens HKCU despite the variable's name, which is the same hive SetStartup writes
                 // to.
                 RegistryKey HKLM = Registry.CurrentUser;
-                RegistryKey software = HKLM.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
                 // Throws if the value is missing, and a null key also throws. Both cases end up
-                // returning false.
-                software.DeleteValue("BirskDesktop", true);
+                // returning false, and the key is closed either way.
+                using (RegistryKey software = HKLM.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true))
+                    software.DeleteValue("BirskDesktop", true);
             }
             catch
             {
