@@ -81,7 +81,7 @@ namespace 清爽桌面
                 case 0x84:
                     this.DefWndProc(ref m);
                     if (m.Result.ToInt32() == 1)
-                        m.Result = new IntPtr(2);
+                        m.Result = new IntPtr(HTCAPTION);
                     else
                         base.WndProc(ref m);
                     break;
@@ -105,7 +105,7 @@ namespace 清爽桌面
                     }
                     break;
                 //桌面变化通知
-                case 0x100:
+                case windows.WM_SHNOTIFY:
                     int evt = m.LParam.ToInt32();
                     // The accepted event values are the shell change flags for rename, create,
                     // delete, folder create, folder delete and directory update. All other events

@@ -63,7 +63,7 @@ namespace 清爽桌面.Tests
                     IntPtr items = Marshal.AllocHGlobal(2 * IntPtr.Size);
                     Marshal.WriteIntPtr(items, pidl);
                     Marshal.WriteIntPtr(items, IntPtr.Size, IntPtr.Zero);
-                    return new object[] { Message.Create(form.Handle, 0x100, items, (IntPtr)evt) };
+                    return new object[] { Message.Create(form.Handle, windows.WM_SHNOTIFY, items, (IntPtr)evt) };
                 };
                 TestDesktop.Make("新程序.exe");
                 TestDesktop.Call(form, "WndProc", notice(Path.Combine(TestDesktop.Dir, "新程序.exe"), 2));

@@ -34,10 +34,10 @@ namespace 清爽桌面.ctl_Common
         private const int SHCNE_WATCHED = 0x1 | 0x2 | 0x4 | 0x8 | 0x10 | 0x1000;
         // SHCNRF_InterruptLevel | SHCNRF_ShellLevel
         private const int SHCNRF_SOURCES = 0x1 | 0x2;
-        private const uint WM_SHNOTIFY = 0x100;
+        public const int WM_SHNOTIFY = 0x100;
 
         [DllImport("shell32.dll")]
-        private static extern uint SHChangeNotifyRegister(IntPtr hwnd, int fSources, int fEvents, uint wMsg, int cEntries, ref SHChangeNotifyEntry pfsne);
+        private static extern uint SHChangeNotifyRegister(IntPtr hwnd, int fSources, int fEvents, int wMsg, int cEntries, ref SHChangeNotifyEntry pfsne);
 
         [DllImport("shell32.dll")]
         private static extern bool SHChangeNotifyDeregister(uint ulID);
