@@ -292,7 +292,6 @@ namespace 清爽桌面
             IShellFolder isf2 = isfDesktop;
             IEnumIDList peidlMedium = null;
             IntPtr ptr;
-            IEnumIDList enumerator = null;
             IEnumIDList enum2 = null;
             int hres = 0;
             IntPtr idl = IntPtr.Zero;
@@ -401,7 +400,6 @@ namespace 清爽桌面
             int ptr;
             IntPtr IDLFull = IntPtr.Zero;
             IEnumIDList ppenumIDList = null;
-            IntPtr numIDList = IntPtr.Zero;
             IntPtr hres = IntPtr.Zero;
             if (iParent.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out hres) == 0)
             {
@@ -426,7 +424,6 @@ namespace 清爽桌面
         {
             int IDLFull = 0;
             IEnumIDList ppenumIDList = null;
-            IntPtr numIDList = IntPtr.Zero;
             IntPtr hres = IntPtr.Zero;
             IntPtr PIDLFull = IntPtr.Zero;
             string FileName = Path.GetFileName(path);
@@ -590,7 +587,6 @@ namespace 清爽桌面
         {
             IntPtr ppv;
             IShellFolder isfDesktop = API.GetDesktopFolder(out ppv);
-            string dir = API.GetSpecialFolderPath(this.Handle, ShellSpecialFolders.DESKTOPDIRECTORY);
             IntPtr[] ptrs = new IntPtr[1];
             ptrs[0] = IntPtr.Zero;
             IntPtr idl = IntPtr.Zero;
@@ -733,7 +729,6 @@ namespace 清爽桌面
                 IntPtr ppv;
                 IShellFolder iDesktop = API.GetDesktopFolder(out ppv);
                 IShellFolder iParent = API.GetDesktopFolder(out ppv);
-                string dir = API.GetSpecialFolderPath(this.Handle, ShellSpecialFolders.DESKTOPDIRECTORY); //桌面目录
                 //gets directory of first file
                 iParent = API.GetShellFolder(iDesktop, Path.GetDirectoryName(items[0].Tag.ToString()));
 
@@ -860,7 +855,6 @@ namespace 清爽桌面
                 {
                     IntPtr ppv;
                     IShellFolder isfDesktop = API.GetDesktopFolder(out ppv);
-                    string dir = API.GetSpecialFolderPath(this.Handle, ShellSpecialFolders.DESKTOPDIRECTORY);
                     IntPtr ptr = IntPtr.Zero;
                     IntPtr[] pidls = new IntPtr[items.Count];
                     for (int i = 0; i < items.Count; ++i)
@@ -912,7 +906,6 @@ namespace 清爽桌面
             IntPtr ptr = (IntPtr)((ListView)sender).SelectedItems[0].Tag;
             IntPtr ppv;
             IShellFolder isfDesktop = API.GetDesktopFolder(out ppv);
-            string dir = API.GetSpecialFolderPath(this.Handle, ShellSpecialFolders.DESKTOPDIRECTORY);
             IntPtr[] ptrs = new IntPtr[1];
             ptrs[0] = ptr;
             IntPtr idl = IntPtr.Zero;
