@@ -289,11 +289,10 @@ namespace 清爽桌面
         {
             IntPtr ppv;
             IShellFolder isfDesktop = API.GetDesktopFolder(out ppv);
-            IShellFolder isf2 = isfDesktop;
             IEnumIDList peidlMedium = null;
             IntPtr ptr;
             IEnumIDList enum2 = null;
-            int hres = 0;
+            int fetched = 0;
             IntPtr idl = IntPtr.Zero;
             IntPtr PIDLFull = IntPtr.Zero;
 
@@ -308,12 +307,12 @@ namespace 清爽桌面
             for (int i = 0; i < SysExec.SysCSIDL.Length; i++)
             {
                 API.SHGetSpecialFolderLocation(IntPtr.Zero, SysExec.SysCSIDL[i], out PIDLFull);
-                string Name = API.GetNameByIShell(isf2, PIDLFull);
+                string Name = API.GetNameByIShell(isfDesktop, PIDLFull);
                 ListViewItem LVI = this.lv_Exec_Sys.Items.Add(Name, Icons.FileIconIndex(PIDLFull));
                 // In the three icon lists the Tag holds a raw PIDL, not a path. The click,
                 // double-click and rename handlers cast it back to IntPtr.
                 LVI.Tag = PIDLFull;
-                SysPtr[i] = API.GetPathByIShell(isf2, PIDLFull);
+                SysPtr[i] = API.GetPathByIShell(isfDesktop, PIDLFull);
             }
 
             //清空执行目录
@@ -324,18 +323,18 @@ namespace 清爽桌面
 
             // A zero return means the folder enumeration succeeded. Folders get their own list,
             // and system items already shown are skipped.
-            if (isf2.EnumObjects(this.Handle, SHCONTF.FOLDERS | SHCONTF.NETPRINTERSRCH, out ptr) == 0)
+            if (isfDesktop.EnumObjects(this.Handle, SHCONTF.FOLDERS | SHCONTF.NETPRINTERSRCH, out ptr) == 0)
             {
                 peidlMedium = (IEnumIDList)Marshal.GetObjectForIUnknown(ptr);
-                // The loop runs while Next succeeds and actually returns one item (hres == 1), so
+                // The loop runs while Next succeeds and actually returns one item (fetched == 1), so
                 // it stops cleanly at the end of the enumeration.
-                while (peidlMedium.Next(1, out PIDLFull, out hres) == 0 && hres == 1)
+                while (peidlMedium.Next(1, out PIDLFull, out fetched) == 0 && fetched == 1)
                 {
-                    if (Array.IndexOf(SysPtr, API.GetPathByIShell(isf2, PIDLFull)) < 0)
+                    if (Array.IndexOf(SysPtr, API.GetPathByIShell(isfDesktop, PIDLFull)) < 0)
                     {
-                        string Name = API.GetNameByIShell(isf2, PIDLFull);
+                        string Name = API.GetNameByIShell(isfDesktop, PIDLFull);
                         IShellFolder ppshf;
-                        isf2.BindToObject(PIDLFull, IntPtr.Zero, ref Guids.IID_IShellFolder, out ppshf);
+                        isfDesktop.BindToObject(PIDLFull, IntPtr.Zero, ref Guids.IID_IShellFolder, out ppshf);
                         ListViewItem LVI = this.lv_Exec_Dirs.Items.Add(Name, Icons.FileIconIndex(PIDLFull));
                         LVI.Tag = PIDLFull;
                     }
@@ -346,19 +345,19 @@ namespace 清爽桌面
             // target is a directory goes to the folder list, other shortcuts go to the shortcut
             // list, .exe files and files without an extension go to the shortcut list, and
             // everything else is left out.
-            switch (isf2.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out idl))
+            switch (isfDesktop.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out idl))
             {
                 case 0:
                     enum2 = (IEnumIDList)Marshal.GetObjectForIUnknown(idl);
-                    while (enum2.Next(1, out PIDLFull, out hres) == 0 && hres == 1)
+                    while (enum2.Next(1, out PIDLFull, out fetched) == 0 && fetched == 1)
                     {
                         string Name = API.GetNameByPIDL(PIDLFull);
-                        string ext = Path.GetExtension(API.GetPathByIShell(isf2, PIDLFull));
+                        string ext = Path.GetExtension(API.GetPathByIShell(isfDesktop, PIDLFull));
 
                         //快捷方式, 快捷指向的目录为TRUE:
                         if (ext == ".lnk")
                         {
-                            if (Directory.Exists(ctl_Common.CreateShotrcut.GetPaht_FromShortcut(API.GetPathByIShell(isf2, PIDLFull))))
+                            if (Directory.Exists(ctl_Common.CreateShotrcut.GetPaht_FromShortcut(API.GetPathByIShell(isfDesktop, PIDLFull))))
                             {
                                 ListViewItem LVI = this.lv_Exec_Dirs.Items.Add(Name, Icons.FileIconIndex(PIDLFull));
                                 LVI.Tag = PIDLFull;
@@ -380,7 +379,7 @@ namespace 清爽桌面
             }
 
             // The desktop folder object is released once all three lists have been filled.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(isf2);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(isfDesktop);
         }
 
 
@@ -397,14 +396,14 @@ namespace 清爽桌面
             //创建文件父目录对象
             IShellFolder iParent = API.GetShellFolder(iDesktop, Path.GetDirectoryName(path));
             string FileName = Path.GetFileName(path);
-            int ptr;
+            int fetched;
             IntPtr IDLFull = IntPtr.Zero;
             IEnumIDList ppenumIDList = null;
-            IntPtr hres = IntPtr.Zero;
-            if (iParent.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out hres) == 0)
+            IntPtr ptr = IntPtr.Zero;
+            if (iParent.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out ptr) == 0)
             {
-                ppenumIDList = (IEnumIDList)Marshal.GetObjectForIUnknown(hres);
-                while ((ppenumIDList.Next(1, out IDLFull, out ptr) == 0) && (ptr == 1))
+                ppenumIDList = (IEnumIDList)Marshal.GetObjectForIUnknown(ptr);
+                while ((ppenumIDList.Next(1, out IDLFull, out fetched) == 0) && (fetched == 1))
                 {
                     string fn = API.GetNameByPIDL(IDLFull);
                     if (fn == FileName)
@@ -422,15 +421,15 @@ namespace 清爽桌面
         /// </summary>
         private IntPtr GetPIDLFromPath(string path, IShellFolder iParent)
         {
-            int IDLFull = 0;
+            int fetched = 0;
             IEnumIDList ppenumIDList = null;
-            IntPtr hres = IntPtr.Zero;
+            IntPtr ptr = IntPtr.Zero;
             IntPtr PIDLFull = IntPtr.Zero;
             string FileName = Path.GetFileName(path);
-            if (iParent.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out hres) == 0)
+            if (iParent.EnumObjects(this.Handle, SHCONTF.NONFOLDERS | SHCONTF.INCLUDEHIDDEN, out ptr) == 0)
             {
-                ppenumIDList = (IEnumIDList)Marshal.GetObjectForIUnknown(hres);
-                while ((ppenumIDList.Next(1, out PIDLFull, out IDLFull) == 0) && (IDLFull == 1))
+                ppenumIDList = (IEnumIDList)Marshal.GetObjectForIUnknown(ptr);
+                while ((ppenumIDList.Next(1, out PIDLFull, out fetched) == 0) && (fetched == 1))
                 {
                     string fn = API.GetNameByPIDL(PIDLFull);
                     if (fn == FileName)
@@ -669,7 +668,7 @@ namespace 清爽桌面
             lv.LabelEdit = true;
             lv.AfterLabelEdit += Files_AfterEditLable;
             lv.Scrollable = true;
-            lv.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Files_MouseUp);
+            lv.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Files_MouseClick);
 
             Icons.ListViewSysImages(lv);
 
@@ -715,7 +714,7 @@ namespace 清爽桌面
         /// Shows the shell context menu for the selected cabinet files. All PIDLs are resolved
         /// against the folder of the first selected item.
         /// </summary>
-        private void Files_MouseUp(object sender, MouseEventArgs e)
+        private void Files_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
