@@ -125,12 +125,11 @@ namespace 清爽桌面.ctl_Common
         {
             try
             {
-                // Opens HKCU despite the variable's name, which is the same hive SetStartup writes
-                // to.
-                RegistryKey HKLM = Registry.CurrentUser;
+                // Opens HKCU, the same hive SetStartup writes to.
+                RegistryKey HKCU = Registry.CurrentUser;
                 // Throws if the value is missing, and a null key also throws. Both cases end up
                 // returning false, and the key is closed either way.
-                using (RegistryKey software = HKLM.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true))
+                using (RegistryKey software = HKCU.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true))
                     software.DeleteValue("BirskDesktop", true);
             }
             catch

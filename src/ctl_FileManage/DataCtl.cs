@@ -67,10 +67,10 @@ namespace 清爽桌面.ctl_FileManage
                     // warning.
                     throw new Exception();
                 }
-                XmlElement delnode = (XmlElement)node;
+                XmlElement sortnode = (XmlElement)node;
                 // RemoveAll also drops attributes, which is why id is set again on the next lines.
                 node.RemoveAll();
-                delnode.SetAttribute("id", NewName);
+                sortnode.SetAttribute("id", NewName);
                 string[] temp = Ext.Split(';');
                 for (int i = 0; i < temp.Length; ++i)
                 {
@@ -130,17 +130,17 @@ namespace 清爽桌面.ctl_FileManage
             ArrayList arrList = new ArrayList();
             for (int i = 0; i < list.Count; ++i)
             {
-                string k0 = ((XmlElement)list[i]).GetAttribute("id").Trim();
+                string name = ((XmlElement)list[i]).GetAttribute("id").Trim();
                 // Joins the Ext children by rewriting the raw markup: <Ext>jpg</Ext><Ext>png</Ext>
                 // becomes "jpg;png". The Ext elements must sit directly next to each other, and
                 // escaped characters stay escaped.
-                string v = list[i].InnerXml.Replace("</Ext><Ext>", ";").Replace("<Ext>", "").Replace("</Ext>", "");
+                string ext = list[i].InnerXml.Replace("</Ext><Ext>", ";").Replace("<Ext>", "").Replace("</Ext>", "");
                 // Categories whose trimmed id is blank or whose joined text is empty are skipped.
-                if (string.IsNullOrEmpty(k0) || string.IsNullOrEmpty(v))
+                if (string.IsNullOrEmpty(name) || string.IsNullOrEmpty(ext))
                 {
                     continue;
                 }
-                arrList.Add(new Sorts(k0, v));
+                arrList.Add(new Sorts(name, ext));
             }
             if (arrList.Count > 0) return (Sorts[])arrList.ToArray(typeof(Sorts));
             else return new Sorts[0];
@@ -161,9 +161,9 @@ namespace 清爽桌面.ctl_FileManage
                     MessageBox.Show("抱歉。在记录的修改期间，数据文件已经在外部被修改过。\n请点击[查看全部]按扭刷新数据。", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     throw new Exception();
                 }
-                XmlElement delnode = (XmlElement)node;
+                XmlElement sortnode = (XmlElement)node;
                 // Only the id changes. The Ext children are kept.
-                delnode.SetAttribute("id", NewName);
+                sortnode.SetAttribute("id", NewName);
                 doc.Save(ctl_Common.Data.GetRealPath() + ctl_Common.Data.DocUrl);
             }
             catch
